@@ -11,6 +11,13 @@ public static class Example
 		return place;
 	}
 
+	public static void Tap (float x)
+	{
+		Input.touches = [new Touch(new Vector3(x, 1, 0), TouchPhase.Began)];
+		Engine.Frame(0.02f);
+		Input.touches = [];
+	}
+
 	static void Main ()
 	{
 		Place(1, 1, 0, typeof(GUIText), typeof(normalLeaderboard));
@@ -18,7 +25,7 @@ public static class Example
 		Place(3, 1, 0, typeof(GUIText), typeof(timeLeaderboard));
 		GameObject brick = Place(4, -6.3f, 1, typeof(TempAnimationScript));
 		GameObject ghost = Place(0, -5, -1, typeof(ghostbrick));
-		GameObject timer = Place(0, 4, 0, typeof(GUIText), typeof(myGUIText));
+		GameObject timer = Place(0, 4, 0, typeof(GUIText), typeof(myGUIText), typeof(TouchInput));
 		myGUIText.start = true;
 		for (int frame = 1; frame <= 600; frame++)
 		{
@@ -30,5 +37,7 @@ public static class Example
 		}
 		timer.GetComponent<myGUIText>().display = false;
 		Console.WriteLine("Best kept: " + PlayerPrefs.GetInt("timeHighscore"));
+		// Each button, then a spot with none
+		Array.ForEach(new float[] { 1, 2, 3, 5 }, Tap);
 	}
 }

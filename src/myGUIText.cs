@@ -51,7 +51,7 @@ public class myGUIText : MonoBehaviour
 			{
 				PlayerPrefs.SetInt(key, milliseconds);
 				PlayerPrefs.Save();
-				Social.ReportScore(milliseconds, "YOUR_TIME_SCORE_LEADERBOARD_ID", 
+				Social.ReportScore(milliseconds, "YOUR_TIME_LEADERBOARD_ID", 
 	                       (bool success) => {
                     });
 			}

@@ -39,7 +39,11 @@ public class GameObject
 		component.gameObject = this;
 		components.Add(component);
 	}
+
+	public void SendMessage (string methodName, SendMessageOptions options) => components.ForEach(component => Engine.Call(component, methodName));
 }
+
+public enum SendMessageOptions { DontRequireReceiver }
 
 public class Component
 {
@@ -57,6 +61,13 @@ public class GUIText : Component
 {
 	public string text;
 	public Color color;
+
+	// Covers the unit square around its object, a screen pixel a world unit
+	public bool HitTest (Vector3 screen)
+	{
+		Vector3 at = gameObject.transform.position;
+		return Math.Abs(screen.x - at.x) <= 0.5f && Math.Abs(screen.y - at.y) <= 0.5f;
+	}
 }
 
 public class Transform { public Vector3 position; }
@@ -68,6 +79,12 @@ public record struct Color (float r, float g, float b, float a) { public static 
 public static class Mathf { public static int Min (int a, int b) => Math.Min(a, b); }
 
 public static class Time { public static float timeSinceLevelLoad; }
+
+public static class Input { public static Touch[] touches = []; }
+
+public record struct Touch (Vector3 position, TouchPhase phase);
+
+public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 // Kept in the working folder, so that a best time outlives the run
 public static class PlayerPrefs

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -15,7 +17,7 @@ public class GameTests
 		Engine.scene.Clear();
 		Time.timeSinceLevelLoad = 0;
 		Example.Place(3, 1, 0, typeof(GUIText), typeof(timeLeaderboard));
-		GameObject timer = Example.Place(0, 4, 0, typeof(GUIText), typeof(myGUIText));
+		GameObject timer = Example.Place(0, 4, 0, typeof(GUIText), typeof(myGUIText), typeof(TouchInput));
 		myGUIText.start = true;
 		Frames(frames);
 		return timer;
@@ -56,5 +58,17 @@ public class GameTests
 		Assert.Equal(50, PlayerPrefs.GetInt("timeHighscore"));
 		Run(33);
 		Assert.True(PlayerPrefs.GetInt("timeHighscore") <= 50);
+	}
+
+	[Fact]
+	public void TouchOnTheTimeButtonShowsTheBest ()
+	{
+		PlayerPrefs.DeleteAll();
+		Run(17).GetComponent<myGUIText>().display = false;
+		StringWriter shown = new();
+		Console.SetOut(shown);
+		Example.Tap(3);
+		Example.Tap(5);
+		Assert.Equal("Leaderboard YOUR_TIME_LEADERBOARD_ID: 50", shown.ToString().Trim());
 	}
 }
