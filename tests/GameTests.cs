@@ -47,11 +47,11 @@ public class GameTests
 	public void TimerShowsTheRunAndKeepsTheBest ()
 	{
 		PlayerPrefs.DeleteAll();
-		GameObject timer = Run(41);
-		Assert.Equal("1.25", timer.guiText.text);
+		GameObject timer = Run(42);
+		Assert.Equal("1.28", timer.guiText.text);
 		Assert.Equal(Color.white, timer.guiText.color);
-		Assert.Equal(125, PlayerPrefs.GetInt("timeHighscore"));
-		Frames(355);
+		Assert.Equal(128, PlayerPrefs.GetInt("timeHighscore"));
+		Frames(354);
 		Assert.Equal("12.34", timer.guiText.text);
 		// A faster run replaces the best, a slower one does not raise it
 		Run(17);
