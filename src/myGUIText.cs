@@ -20,8 +20,8 @@ public class myGUIText : MonoBehaviour
 		} 
 		else 
 		{
-			PlayerPrefs.SetInt(key, 0);
-			// Only the in-memory best starts huge, so the first finished run always counts as a
+			PlayerPrefs.SetInt(key, 999999999);
+			// Both bests start huge, so the first finished run always counts as a
 			// new best.
 			timeHighscore = 999999999;
 		}

@@ -47,6 +47,10 @@ public class GameTests
 	public void TimerShowsTheRunAndKeepsTheBest ()
 	{
 		PlayerPrefs.DeleteAll();
+		// A launch with no run
+		Run(0);
+		myGUIText.start = false;
+		Frames(1);
 		GameObject timer = Run(42);
 		Assert.Equal("1.28", timer.guiText.text);
 		Assert.Equal(Color.white, timer.guiText.color);
