@@ -39,7 +39,7 @@ public class myGUIText : MonoBehaviour
 			// stays latched through display.
 			Mytime = Time.timeSinceLevelLoad;
 			start = false;
-			display = true; ;
+			display = true;
 		}
 		
 		if (display)
