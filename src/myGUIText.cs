@@ -10,7 +10,7 @@ public class myGUIText : MonoBehaviour
 
 	private int timeHighscore;
 	private static string key = "timeHighscore";  // This is for checking the highscore
-	private int milliseconds;
+	private int hundredths;
 
 	void Start ()                  // Just checking the highscore
 	{
@@ -46,12 +46,12 @@ public class myGUIText : MonoBehaviour
 		{
 			playertime = Time.timeSinceLevelLoad - Mytime;
 			// Hundredths of a second, e.g. 12.345 s gives 1234.
-			milliseconds = (int)(playertime*100);
-			if (milliseconds < timeHighscore) 
+			hundredths = (int)(playertime*100);
+			if (hundredths < timeHighscore) 
 			{
-				PlayerPrefs.SetInt(key, milliseconds);
+				PlayerPrefs.SetInt(key, hundredths);
 				PlayerPrefs.Save();
-				Social.ReportScore(milliseconds, "YOUR_TIME_LEADERBOARD_ID", 
+				Social.ReportScore(hundredths, "YOUR_TIME_LEADERBOARD_ID", 
 	                       (bool success) => {
                     });
 			}
