@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ghostbrick : MonoBehaviour {
-	private float temp = 0.2f;
+	private float x = 0.2f;
 	// Use this for initialization
 	void Start () 
 	{
@@ -12,8 +12,8 @@ public class ghostbrick : MonoBehaviour {
 	void Update () 
 	{
 		// From x = 0 the ghost moves 0.2 left per frame, passing -5 at about frame 27.
-		temp -= 0.2f;
-		this.gameObject.transform.position = new Vector3(temp, this.gameObject.transform.position.y, -1f);
+		x -= 0.2f;
+		this.gameObject.transform.position = new Vector3(x, this.gameObject.transform.position.y, -1f);
 
 		if (this.gameObject.transform.position.x < -5f)
 		{
